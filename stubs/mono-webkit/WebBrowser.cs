@@ -46,14 +46,18 @@ namespace Mono.WebKit
             ThreadPool.QueueUserWorkItem(delegate {
                 string finalUrl = url;
                 string html = Fetch(ref finalUrl);
-                window.BeginInvoke((MethodInvoker)delegate {
-                    if (load != generation)
-                        return; // dropped by Stop or by a later Go
-                    document = new Document(finalUrl, html);
-                    LoadStarted?.Invoke(this, new LoadStartedEventArgs(url, ""));
-                    LoadCommited?.Invoke(this, new LoadCommitedEventArgs(finalUrl));
-                    LoadFinished?.Invoke(this, new LoadFinishedEventArgs(finalUrl));
-                });
+                try {
+                    window.BeginInvoke((MethodInvoker)delegate {
+                        if (load != generation)
+                            return; // dropped by Stop or by a later Go
+                        document = new Document(finalUrl, html);
+                        LoadStarted?.Invoke(this, new LoadStartedEventArgs(url, ""));
+                        LoadCommited?.Invoke(this, new LoadCommitedEventArgs(finalUrl));
+                        LoadFinished?.Invoke(this, new LoadFinishedEventArgs(finalUrl));
+                    });
+                } catch (InvalidOperationException) {
+                    // the window closed while the page loaded
+                }
             });
         }
 
