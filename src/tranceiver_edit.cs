@@ -686,6 +686,8 @@ namespace HalfLife
 					}
 
 					idArr.Add(id.ToString());
+				} else {
+					idArr.Add(""); // 空きも数え、位置をメッセージ番号に合わせる
 				}
 			}
 
@@ -704,6 +706,8 @@ namespace HalfLife
 					}
 
 					idArr.Add(id.ToString());
+				} else {
+					idArr.Add(""); // 空きも数え、位置をメッセージ番号に合わせる
 				}
 			}
 		
