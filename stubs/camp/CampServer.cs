@@ -103,7 +103,9 @@ namespace Camp
                 Hashtable figures = new Hashtable();
                 foreach (XmlAttribute a in card.Attributes)
                     figures[a.Name] = a.Value;
-                figures["tranceiver"] = (card.GetAttribute("tranceiver") + new string(',', 23)).Split(',');
+                string[] slots = (card.GetAttribute("tranceiver") + new string(',', 23)).Split(',');
+                Array.Resize(ref slots, 24);
+                figures["tranceiver"] = slots;
                 AddRecord(figures, "total");
                 AddRecord(figures, "month");
                 cards.Add(figures);

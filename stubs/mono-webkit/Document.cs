@@ -24,8 +24,8 @@ namespace Mono.WebKit
             Stack open = new Stack();
             int pos = 0;
             while ((pos = html.IndexOf('<', pos)) >= 0) {
-                int end = string.CompareOrdinal(html, pos, "<!--", 0, 4) == 0 ? html.IndexOf("-->", pos) + 2 : html.IndexOf('>', pos);
-                if (end < pos)
+                int end = html.IndexOf('>', pos);
+                if (end < 0)
                     break;
                 string tag = html.Substring(pos + 1, end - pos - 1);
                 if (tag.StartsWith("/")) {
