@@ -4,10 +4,10 @@
 // It does what the program calls of a browser and nothing more: Navigation.Go fetches the page
 // over HTTP with the default proxy (the http_proxy setting), follows redirects, keeps the site's
 // cookies, and raises LoadStarted, LoadCommited and LoadFinished later from the window's message
-// loop; Document is the page's tags, parsed by a small tag parser. Every other member throws
-// NotSupportedException.
+// loop; Document is the page's tags, parsed by a small tag parser. Pages are read as UTF-8, as
+// the camp stand-in sends them. What WinForms calls on any engine is harmless; every other
+// member throws NotSupportedException.
 using System;
-using System.Collections;
 using System.IO;
 using System.Net;
 using System.Text;
