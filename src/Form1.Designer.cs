@@ -112,7 +112,7 @@ namespace HalfLife
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "Form1";
-            this.Text = "HALF-LIFE 2 SURVIVOR 戦歴Viewer";
+            this.Text = "ログイン";
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
