@@ -88,7 +88,7 @@ namespace HalfLife
             buttonLogin.Enabled = false;
             scene_flg = 0;
             statusLabel.Text = "ログインしてます....";
-            webBrowser.Url = new Uri(CAMP_URL + "CampLogin.php?PAGE=2&CAMPID=" + LoginIdText + "&CAMPPASSWORD=" + LoginPassText);
+            webBrowser.Url = new Uri(CAMP_URL + "CampLogin.php?PAGE=2&CAMPID=" + Uri.EscapeDataString(LoginIdText) + "&CAMPPASSWORD=" + Uri.EscapeDataString(LoginPassText));
         }
 
         private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)

@@ -7,10 +7,10 @@ using System.Windows.Forms;
 namespace HalfLife {
 	public class playerinfo : System.Windows.Forms.Form {
 		/// <summary>
-		/// Static, so the position survives between windows and is shared by every instance. It is
-		/// set only by ViewInfoData(int).
+		/// Each window keeps its own position, so Prev/Next in one window don't follow another. It
+		/// is set only by ViewInfoData(int).
 		/// </summary>
-		static int now_view_no = 0;
+		int now_view_no = 0;
 		static ArrayList playerList = new ArrayList();
 
 		private System.ComponentModel.IContainer components;

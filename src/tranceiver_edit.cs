@@ -539,7 +539,7 @@ namespace HalfLife
 				scene_flg = 0;
 				statusLabel.Text = "ログインしてます....";
 				string url = "http://camp.hl2survivor.net/hl2web/php/CampLogin.php?PAGE=2&CAMPID=" 
-					+ Form1.Form1Instance.LoginIdText + "&CAMPPASSWORD=" + Form1.Form1Instance.LoginPassText;
+					+ Uri.EscapeDataString(Form1.Form1Instance.LoginIdText) + "&CAMPPASSWORD=" + Uri.EscapeDataString(Form1.Form1Instance.LoginPassText);
 				webBrowser.Url = new Uri(url);
 			} catch(Exception ex) {
 				LoginAbort(ex);

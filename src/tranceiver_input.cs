@@ -52,8 +52,8 @@ namespace HalfLife
 
         /// <summary>
         /// The first line supplies the column names, and every value is stored as a string. Empty
-        /// header cells add no column, yet row fields are still matched by position against the raw
-        /// header array.
+        /// header cells add no column; row fields are matched by position against the raw header
+        /// array, and a field under an empty or missing header cell is dropped.
         /// </summary>
         private static void LoadCsv(DataTable table, string path)
         {
@@ -76,7 +76,7 @@ namespace HalfLife
                     for (int i = 0; i < fields.Length; i++)
                     {
                         // An empty field is left unset, so it stays DBNull in the row.
-                        if (!fields[i].Equals(""))
+                        if (i < columns.Length && !columns[i].Equals("") && !fields[i].Equals(""))
                         {
                             row[columns[i]] = fields[i];
                         }
@@ -187,7 +187,7 @@ namespace HalfLife
         }
         public int GetMstId()
         {
-            if (comboCeiveData.SelectedItem == null || comboCeiveData.SelectedItem.Equals(""))
+            if (comboCeiveMst.SelectedItem == null || comboCeiveMst.SelectedItem.Equals(""))
             {
                 return -1;
             }
@@ -231,7 +231,7 @@ namespace HalfLife
             {
                 string imageFileName = "";
                 // mst_cat picks the icon resource: 1, 2 and 3 map to the three image names. Any
-                // other value takes the branch below.
+                // other value clears the icon.
                 switch (int.Parse(dsMarst[0]["mst_cat"].ToString()))
                 {
                     case 1:
@@ -248,7 +248,7 @@ namespace HalfLife
                 }
                 if (imageFileName.Equals(""))
                 {
-                    imageTarget.Dispose();
+                    imageTarget.Image = null;
                 }
                 else
                 {

@@ -76,6 +76,9 @@ namespace HalfLife.Tests
             Assert.IsNotNull(Ui.Find<PictureBox>(info, "playerImage").Image);
             Assert.IsTrue(prev.Enabled);
             Assert.IsTrue(next.Enabled);
+            playerinfo other = new playerinfo(); // a second window on another card
+            other.Show();
+            other.ViewInfoData("1000012");
 
             next.PerformClick();
             Assert.AreEqual("1000031", Ui.Find<Label>(info, "labelCardId").Text);

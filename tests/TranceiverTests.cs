@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -65,6 +67,18 @@ namespace HalfLife.Tests
             Assert.AreEqual(301, Slot(edit, 12).GetMessageId());
             Assert.AreEqual(302, Slot(edit, 24).GetMessageId());
             Assert.AreEqual("ありがとう", Slot(edit, 24).GetMessageString());
+            CollectionAssert.AreEqual(new[] { "現在の設定が上書きされますが宜しいですか？" }, dialogs.Messages);
+        }
+
+        [Test]
+        public void PasswordWithUrlCharactersLogsIn()
+        {
+            ChangePassword("p&ss+1 #");
+            Login("p&ss+1 #");
+            Assert.AreEqual(3, Form1.Form1Instance.GetResultData.Rows.Count);
+            tranceiver_edit edit = LoadFromCamp();
+
+            Assert.AreEqual(101, Slot(edit, 1).GetMessageId());
             CollectionAssert.AreEqual(new[] { "現在の設定が上書きされますが宜しいですか？" }, dialogs.Messages);
         }
 
@@ -145,9 +159,17 @@ namespace HalfLife.Tests
         [Test]
         public void CategoryChoiceListsItsMessages()
         {
+            OpenEdit(); // reads the masters
+            DataTable mst = (DataTable)typeof(tranceiver_input).GetField("dtMst", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            DataRow noIcon = mst.Rows.Add("4", "その他", "4"); // a category of a type with no icon
             tranceiver_input slot = Slot(OpenEdit(), 5);
             ComboBox category = Ui.Find<ComboBox>(slot, "comboCeiveMst");
             ComboBox message = Ui.Find<ComboBox>(slot, "comboCeiveData");
+
+            category.SelectedItem = "その他";
+            mst.Rows.Remove(noIcon);
+            CollectionAssert.IsEmpty(message.Items);
+            Assert.IsNull(Ui.Find<PictureBox>(slot, "imageTarget").Image);
 
             category.SelectedItem = "敵の報告";
             CollectionAssert.AreEqual(new[] { "敵を発見した", "スナイパーがいるぞ", "敵が後退している" }, message.Items);

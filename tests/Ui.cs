@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Camp;
 using NUnit.Framework;
 
@@ -93,13 +95,34 @@ namespace HalfLife.Tests
         [SetUp]
         public void StartCamp()
         {
-            camp = new CampServer(AppDomain.CurrentDomain.BaseDirectory);
-            camp.Start(new Uri(Environment.GetEnvironmentVariable("http_proxy")).Port);
+            StartCamp(AppDomain.CurrentDomain.BaseDirectory);
             dialogs = new Dialogs();
             form1 = new Form1();
             form1.Show();
             Ui.Find<TextBox>(form1, "textLoginId").Text = CAMP_ID;
             Ui.Find<TextBox>(form1, "textLoginPass").Text = PASSWORD;
+        }
+
+        void StartCamp(string folder)
+        {
+            camp = new CampServer(folder);
+            camp.Start(new Uri(Environment.GetEnvironmentVariable("http_proxy")).Port);
+        }
+
+        // Starts the camp stand-in again with another password for its account, and types it in.
+        protected void ChangePassword(string password)
+        {
+            string home = AppDomain.CurrentDomain.BaseDirectory;
+            string folder = Path.Combine(Path.GetTempPath(), "camp-test");
+            Directory.CreateDirectory(Path.Combine(folder, "mst"));
+            File.Copy(Path.Combine(home, "mst/tranceiver.csv"), Path.Combine(folder, "mst/tranceiver.csv"), true);
+            XmlDocument data = new XmlDocument();
+            data.Load(Path.Combine(home, "camp.xml"));
+            ((XmlElement)data.SelectSingleNode("/camp/account")).SetAttribute("password", password);
+            data.Save(Path.Combine(folder, "camp.xml"));
+            camp.Stop();
+            StartCamp(folder);
+            Ui.Find<TextBox>(form1, "textLoginPass").Text = password;
         }
 
         [TearDown]
