@@ -109,7 +109,7 @@ namespace HalfLife.Tests
             camp.Start(new Uri(Environment.GetEnvironmentVariable("http_proxy")).Port);
         }
 
-        // Starts the camp stand-in again with another password for its account, and types it in.
+        // Starts the camp stand-in again with another password for its account.
         protected void ChangePassword(string password)
         {
             string home = AppDomain.CurrentDomain.BaseDirectory;
@@ -122,7 +122,6 @@ namespace HalfLife.Tests
             data.Save(Path.Combine(folder, "camp.xml"));
             camp.Stop();
             StartCamp(folder);
-            Ui.Find<TextBox>(form1, "textLoginPass").Text = password;
         }
 
         [TearDown]
