@@ -551,7 +551,7 @@ namespace HalfLife
 			try {
 				switch(scene_flg) {
 					case 0: // DocumentCompletedイベントを推奨されないが暫定
-						if (webBrowser.Url.ToString().CompareTo("http://camp.hl2survivor.net/hl2web/php/CampCardList.php".ToString()) != 0) {
+						if (webBrowser.Url.ToString().CompareTo("http://camp.hl2survivor.net/hl2web/php/CampCardList.php") != 0) {
 							MessageBox.Show("ログインできませんでした", "Error", MessageBoxButtons.OK);
 							LoginAbort();
 							break;
@@ -673,7 +673,7 @@ namespace HalfLife
 			System.Collections.ArrayList idArr = new System.Collections.ArrayList();
 			for(int interNum = 0; interNum < tabPage1.Controls.Count; interNum++) {
 				tranceiver_input tri_Con = (tranceiver_input)tabPage1.Controls[tabPage1.Controls.Count-1-interNum];
-				if(!tri_Con.GetMessageString().ToString().Equals("")) {
+				if(!tri_Con.GetMessageString().Equals("")) {
 					int id = tri_Con.GetMessageId();
 					if(idArr.IndexOf(id.ToString()) >= 0) {
 						MessageBox.Show("重複している芝があります。"+System.Environment.NewLine
@@ -693,7 +693,7 @@ namespace HalfLife
 
 			for(int interNum = 0; interNum < tabPage2.Controls.Count; interNum++){
 				tranceiver_input tri_Con = (tranceiver_input)tabPage2.Controls[tabPage2.Controls.Count-1-interNum];
-				if(!tri_Con.GetMessageString().ToString().Equals("")) {
+				if(!tri_Con.GetMessageString().Equals("")) {
 					int id = tri_Con.GetMessageId();
 					if(idArr.IndexOf(id.ToString()) >= 0) {
 						MessageBox.Show("重複している芝があります。"+System.Environment.NewLine
