@@ -160,10 +160,8 @@ namespace HalfLife
                         comboCeiveData.SelectedItem = dsArray[0]["data_name"].ToString();
                     }
                 }
-                return;
             }
             catch { }
-            return;
         }
         /// <summary>
         /// Returns -1 when nothing is selected or no row matches. The lookup uses both the name and
@@ -230,17 +228,17 @@ namespace HalfLife
             if (dsMarst.Length > 0)
             {
                 string imageFileName = "";
-                // mst_cat picks the icon resource: 1, 2 and 3 map to the three image names. Any
-                // other value clears the icon.
+                // mst_cat is the target category and picks the icon resource. Any other value
+                // clears the icon.
                 switch (int.Parse(dsMarst[0]["mst_cat"].ToString()))
                 {
-                    case 1:
+                    case tranceiver_edit.TARGET_CAT_MEMBER:
                         imageFileName = "img_select_f";
                         break;
-                    case 2:
+                    case tranceiver_edit.TARGET_CAT_ENEMY:
                         imageFileName = "img_select_e";
                         break;
-                    case 3:
+                    case tranceiver_edit.TARGET_CAT_ALL:
                         imageFileName = "img_select_a";
                         break;
                     default:
